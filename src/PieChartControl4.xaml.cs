@@ -1,6 +1,6 @@
 namespace PieMetricChart
 {
-    using Wellarex.BE.MetricsNS;
+    using Designite.BE.MetricsNS;
     /// <summary>
     /// Interaction logic for PieChartControlMethod.xaml
     /// </summary>
