@@ -6,13 +6,13 @@ using Designite.BE.MetricsNS;
 namespace PieMetricChart
 {
     /// <summary>
-    /// Bands classes by LCOM, a fraction, so the limits are floats and the slider step is 0.05.
+    /// Bands classes by LCOM, a fraction, so the limits are fractions and the slider step is 0.05.
     /// </summary>
     class LcomPie : ClassMetricsPie
     {
-        private const float GREEN_THRESHOLD = 0.70f;
-        private const float YELLOW_THRESHOLD = 0.80f;
-        private const float ORANGE_THRESHOLD = 0.90f;
+        private const double GREEN_THRESHOLD = 0.70;
+        private const double YELLOW_THRESHOLD = 0.80;
+        private const double ORANGE_THRESHOLD = 0.90;
 
         public LcomPie(DrawingParams drawParams, PieChartControl pieChartControl) {
 
@@ -38,8 +38,8 @@ namespace PieMetricChart
 
         public override void populate(ClassMetricsItem classMetricsItem) {
 
-            // The float constants are widened to double, so 0.70f becomes about 0.699999988. A
-            // value stored as exactly 0.70 may therefore test just above the green limit.
+            // The limits are doubles like the value, so a value of exactly 0.70 is green with the
+            // default limits, and 0.90 is orange.
             if (classMetricsItem.Lcom <= greenCurrent)
             {
                 greenCount++;
