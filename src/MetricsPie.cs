@@ -29,20 +29,20 @@ namespace PieMetricChart
         public void prepare() {
             greenAngle = 0;
             redAngle = 360;
-            double totalFangs = greenCount + yellowCount + orangeCount + redCount;
+            double totalCount = greenCount + yellowCount + orangeCount + redCount;
 
             // With no items, every boundary is 0 and the red slice covers the whole 0 to 360
             // circle. This also avoids dividing by zero.
-            if (totalFangs == 0)
+            if (totalCount == 0)
             {
                 greenYellowAngle = 0;
                 yellowOrangeAngle = 0;
                 orangeRedAngle = 0;
                 return;
             }
-            greenYellowAngle = greenCount * 360.0 / totalFangs;
-            yellowOrangeAngle = greenYellowAngle + yellowCount * 360.0 / totalFangs;
-            orangeRedAngle = yellowOrangeAngle + orangeCount * 360.0 / totalFangs;
+            greenYellowAngle = greenCount * 360.0 / totalCount;
+            yellowOrangeAngle = greenYellowAngle + yellowCount * 360.0 / totalCount;
+            orangeRedAngle = yellowOrangeAngle + orangeCount * 360.0 / totalCount;
         }
 
         /// <summary>
