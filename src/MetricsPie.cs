@@ -75,7 +75,7 @@ namespace PieMetricChart
         private PieShape getPie(PieType pieType, double startAngle, double endAngle,
             LinearGradientBrush brush, LinearGradientBrush highlightBrush) {
 
-            var greenPie = new PieShape(this, pieType)
+            return new PieShape(this, pieType)
             {
                 CentreX = drawParams.CenterX,
                 CentreY = drawParams.CenterY,
@@ -85,7 +85,6 @@ namespace PieMetricChart
                 Fill = brush,
                 HighlightFill = highlightBrush,
             };
-            return greenPie;
         }
 
 
