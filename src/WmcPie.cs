@@ -21,7 +21,7 @@ namespace PieMetricChart
             metricType = MetricType.WMC;
 
             // 0.5 * 15 gives a green slider minimum of 7.5. The orange slider runs up to 45.
-            this.greenMin = 0.5F * 15;
+            this.greenMin = 0.5F * GREEN_THRESHOLD;
             this.greenMax = YELLOW_THRESHOLD;
             this.greenCurrent = GREEN_THRESHOLD;
             this.tickFrequency = 1;
