@@ -116,12 +116,13 @@ namespace PieMetricChart
         }
 
         /// <summary>
-        /// This needs show to have run at least once, because currentPieList is only assigned
-        /// there. The new centre and radius are written onto the existing shapes before they are
-        /// re-added.
+        /// Before the first show there is nothing to redraw, and show later uses the new size. The
+        /// new centre and radius are written onto the existing shapes before they are re-added.
         /// </summary>
         void redraw()
         {
+            if (this.currentPieList == null)
+            { return; }
             foreach (PieShape shape in this.currentPieList)
             {
                 shape.CentreX = this.drawParams.CenterX;
@@ -221,6 +222,7 @@ namespace PieMetricChart
             this.MetricNameText.Text = metricText;
             this.currentMetricPie = this.getMetricPie(metricType);
             this.currentPieList = this.currentMetricPie.getPieList();
+            this.MetricPieGrid.Children.Clear();
             foreach (var pie in this.currentPieList)
             {
                 this.MetricPieGrid.Children.Add(pie);
@@ -329,10 +331,13 @@ namespace PieMetricChart
         /// <summary>
         /// The pie is cleared first, and then the slider limits are copied in as its new band
         /// limits. It is then refilled from the list kept by populate, so populate must have been
-        /// called before Reset is used. Only the measure on show is recounted.
+        /// called before Reset is used. Only the measure on show is recounted; before the first show
+        /// there is none, and Reset does nothing.
         /// </summary>
         private void resetButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
+            if (this.currentMetricPie == null)
+            { return; }
             this.currentMetricPie.reset();
             this.currentMetricPie.greenCurrent = this.greenSlider.Value;
             this.currentMetricPie.yellowCurrent = this.yellowSlider.Value;
